@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameEngineDevice {
+    public bool HasWebCam() {
+        return WebCamTexture.devices.Length>0;
+    }
+}
