@@ -49,12 +49,12 @@ public class PhotoRecorder : MonoBehaviour
         }
         // For mirroring, we simply set the y axis of the scale to -1
         float mirrorValue = webCameTexture.videoVerticallyMirrored ? -1f : 1f;
-        cameraRawImage.transform.localScale = new UnityEngine.Vector3(1f, mirrorValue, 1f);
+        cameraRawImage.transform.localScale = new Vector3(1f, mirrorValue, 1f);
 
         // The WebCamTexture angle sign is opposite to Unity's context in 2D.
         int signedAngle = -webCameTexture.videoRotationAngle;
         // Example: a reported angle of 90 sets a z rotation of -90.
-        cameraRawImage.transform.localEulerAngles = new UnityEngine.Vector3(0f, 0f, signedAngle);
+        cameraRawImage.transform.localEulerAngles = new Vector3(0f, 0f, signedAngle);
     }
 
     public void Stop()
