@@ -8,7 +8,7 @@ namespace UnityEngine {
     public class AudioClip { }
     public class AudioSource { public AudioClip clip; public bool isPlaying; public void Play() => isPlaying=true; }
     public class Transform { public Vector3 localScale, localEulerAngles; }
-    public struct Color32 { public byte r, g, b, a; }
+    public struct Color32 { }
     public struct Vector3 { public float x, y, z; public Vector3(float x, float y, float z) { this.x=x; this.y=y; this.z=z; } }
 
     public class GameObject {
